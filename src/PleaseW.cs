@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Networking;
+using System.Net.Http;
+using UnityEngine.UI;
+using AngleSharp.Html.Parser;
+using AngleSharp.XPath;
+using AngleSharp.Dom;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
+using System.Collections.Concurrent;
+using CsvHelper;
+using Fastenshtein;
+using NUglify.JavaScript.Syntax;
+
+public partial class PleaseW : MonoBehaviour
+{
+
+    public void ExtractBing(string payload)
+    {
+        
+        var doc = new HtmlParser().ParseDocument(payload);
+        
+        dynamic obj = null;
+        IElement mainEl = null;
+        foreach (var el in doc.Body.SelectNodes("//*[contains(@class,'chatgpt-responses')]"))
+        { 
+            mainEl = el;
+            Debug.Log("Element found");
+            var attrs = mainEl.Attributes;
+            // First throws when no attribute value contains "textComplete", and Parse throws if
+            // that value is not JSON.
+            obj = JObject.Parse(attrs.First(x=>x.Value.Contains("textComplete")).Value);
+            Debug.Log("Previous: " + obj.message.previous.text);
+            Debug.Log("Current: " + obj.message.current.text);
+
+            if (obj.message.disclaimer != null)
+                Debug.Log("Disclaimer: " + obj.message.disclaimer.text);
+
+            if (obj.message.codeBlock != null)
+                Debug.Log("Code: " + obj.message.codeBlock.text);
+
+            // The leading // searches the whole document rather than only mainEl, so [1] is the
+            // page's second message chunk.
+            var paragraphs = mainEl.SelectNodes("//*[contains(@class,'chatgpt-responses--message-chunk') ]")[1];
+            var childCodeBlock = mainEl.SelectSingleNode("//*[contains(@class,'chatgpt-responses--code-block')]"); 
+
+            if (childCodeBlock != null)
+            {
+                // The code block is taken out so that Text() returns only the prose.
+                paragraphs.RemoveChild(childCodeBlock);
+            }
+
+            
+            string response = paragraphs.Text();
+            if (response != obj.message.current.text)
+            {
+
+                // These matches are case-sensitive.
+                if (response.Contains("more details") || response.Contains("more informations"))
+                {
+
+                    // A details request that mentions "2000 tokens" is cut at that phrase; any
+                    // other details request is dropped.
+                    if (response.IndexOf("2000 tokens") != -1)
+                    {
+                        response = response.Substring(response.IndexOf("2000 tokens") + 3);
+                    }
+                    else
+                    {
+                        response = string.Empty;
+                    }
+                }
+                // An empty response is never logged.
+                if (response != string.Empty)
+                    Debug.Log("ChatGPT wrote: " + response);
+            }
+        }
+            
+    }
+}
