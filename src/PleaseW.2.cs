@@ -67,10 +67,10 @@ public partial class PleaseW:MonoBehaviour
                 Address address = new Address { OriginalLines = new List<string>() };
                 foreach (var line in entry[YelpKeyValue][YelpKeyLines])
                 {
-                    address.OriginalLines.Add(line[YelpKeyValue]);
+                    address.OriginalLines.Add((string)line[YelpKeyValue]);
                 }
                 // A repeated id replaces the earlier address.
-                addresses[entry[YelpKeyId]] = address;
+                addresses[(string)entry[YelpKeyId]] = address;
             }
 
             foreach (var mapping in data[YelpKeyRoot][YelpKeySection][YelpKeyGroup][YelpKeyMapping][YelpKeyMappingList])
@@ -80,9 +80,9 @@ public partial class PleaseW:MonoBehaviour
                 // target.
                 if (mapping[YelpKeyTarget] != null)
                 {
-                    addressKeys[mapping[YelpKeyType][YelpKeyValue] == YelpTypeMatch
+                    addressKeys[(string)(mapping[YelpKeyType][YelpKeyValue] == YelpTypeMatch
                         ? mapping[YelpKeyAlternate][YelpKeyValue]
-                        : mapping[YelpKeyMain][YelpKeyValue]] = mapping[YelpKeyTarget][YelpKeyValue];
+                        : mapping[YelpKeyMain][YelpKeyValue])] = mapping[YelpKeyTarget][YelpKeyValue];
                 }
             }
 
@@ -102,7 +102,7 @@ public partial class PleaseW:MonoBehaviour
                         Result result = new Result
                         {
                             name = (string)business[YelpKeyInfo][YelpKeyName][YelpKeyValue],
-                            address = (Address)addresses[addressKeys[business[YelpKeyAddressRef][YelpKeyValue]]],
+                            address = (Address)addresses[addressKeys[(string)business[YelpKeyAddressRef][YelpKeyValue]]],
                             phone = (string)business[YelpKeyInfo][YelpKeyPhone][YelpKeyValue],
                             categories = new List<string>(),
                             num_reviews = (long)business[YelpKeyInfo][YelpKeyReviewCount][YelpKeyValue],
@@ -111,7 +111,7 @@ public partial class PleaseW:MonoBehaviour
                         result.outAddress = (string)result.address.Format(business[YelpKeyInfo][YelpKeyAddressFormat][YelpKeyValue]);
                         foreach (var category in business[YelpKeyInfo][YelpKeyCategories])
                         {
-                            result.categories.Add(category[YelpKeyCategoryName][YelpKeyValue]);
+                            result.categories.Add((string)category[YelpKeyCategoryName][YelpKeyValue]);
                         }
                         results.Add(result);
                     }

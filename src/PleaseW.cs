@@ -55,7 +55,7 @@ public partial class PleaseW : MonoBehaviour
 
             
             string response = paragraphs.Text();
-            if (response != obj.message.current.text)
+            if (response != (string)obj.message.current.text)
             {
 
                 // These matches are case-sensitive.
