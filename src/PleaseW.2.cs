@@ -44,7 +44,7 @@ public partial class PleaseW:MonoBehaviour
 
     /// <summary>
     /// Builds the address tables first, then one Result per listing not filtered out, then shows
-    /// them all; nothing is shown if parsing fails first.
+    /// them all; only the error is logged if parsing fails first.
     /// </summary>
     public void YelpNew()
     {
@@ -121,16 +121,16 @@ public partial class PleaseW:MonoBehaviour
                 }
             }
 
-            // An exception from Show is caught by the outer catch, so the remaining results are
-            // not shown.
+            // An exception from Show is caught and logged by the outer catch, so the remaining
+            // results are not shown.
             foreach (Result result in results)
             {
                 result.Show();
             }
         }
-        catch
+        catch (Exception e)
         {
-
+            Debug.Log(e);
         }
     }
 }

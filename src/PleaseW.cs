@@ -42,15 +42,16 @@ public partial class PleaseW : MonoBehaviour
             if (obj.message.codeBlock != null)
                 Debug.Log("Code: " + obj.message.codeBlock.text);
 
-            // The leading // searches the whole document rather than only mainEl, so [1] is the
-            // page's second message chunk.
-            var paragraphs = mainEl.SelectNodes("//*[contains(@class,'chatgpt-responses--message-chunk') ]")[1];
-            var childCodeBlock = mainEl.SelectSingleNode("//*[contains(@class,'chatgpt-responses--code-block')]"); 
+            // [1] is mainEl's second message chunk; an element with fewer than two is skipped.
+            var paragraphs = mainEl.SelectNodes(".//*[contains(@class,'chatgpt-responses--message-chunk') ]").ElementAtOrDefault(1);
+            if (paragraphs == null)
+                continue;
+            var childCodeBlock = paragraphs.SelectSingleNode(".//*[contains(@class,'chatgpt-responses--code-block')]"); 
 
             if (childCodeBlock != null)
             {
                 // The code block is taken out so that Text() returns only the prose.
-                paragraphs.RemoveChild(childCodeBlock);
+                childCodeBlock.Parent.RemoveChild(childCodeBlock);
             }
 
             
@@ -66,7 +67,7 @@ public partial class PleaseW : MonoBehaviour
                     // other details request is dropped.
                     if (response.IndexOf("2000 tokens") != -1)
                     {
-                        response = response.Substring(response.IndexOf("2000 tokens") + 3);
+                        response = response.Substring(response.IndexOf("2000 tokens") + 11);
                     }
                     else
                     {

@@ -21,22 +21,41 @@ public class ExtractBingTests
                 "ChatGPT wrote: Use an empty for statement.",
             },
             lines.Take(6));
-        Assert.Equal(2, lines.Count(x => x == "ChatGPT wrote: Use an empty for statement."));
+        Assert.Single(lines, x => x.StartsWith("ChatGPT wrote"));
     }
 
     [Fact]
     public void RulesForWhatIsWritten()
     {
-        Assert.Contains("ChatGPT wrote: 0 tokens or less", Output.Capture(() => new PleaseW().ExtractBing(Page("x", "Give more details in 2000 tokens or less"))));
+        Assert.Contains("ChatGPT wrote:  or less", Output.Capture(() => new PleaseW().ExtractBing(Page("x", "Give more details in 2000 tokens or less"))));
         Assert.DoesNotContain(Output.Capture(() => new PleaseW().ExtractBing(Page("x", "Give more details"))), x => x.StartsWith("ChatGPT wrote"));
         Assert.DoesNotContain(Output.Capture(() => new PleaseW().ExtractBing(Page("Same text", "Same text"))), x => x.StartsWith("ChatGPT wrote"));
         Assert.Throws<InvalidOperationException>(() => new PleaseW().ExtractBing("<div class='chatgpt-responses' data-state='{}'></div>"));
     }
 
-    private static string Page(string current, string prose)
+    [Fact]
+    public void EachResponseUsesItsOwnChunkAndCodeBlock()
     {
-        string state = "data-state='{\"type\":\"textComplete\",\"message\":{\"previous\":{\"text\":\"q\"},\"current\":{\"text\":\"" + current + "\"}}}'";
-        return "<div class='chatgpt-responses' " + state + "><p class='chatgpt-responses--message-chunk' " + state + ">Hi</p>"
+        Assert.Equal(new[] { "ChatGPT wrote: A", "ChatGPT wrote: B" }, Written(Page("x", "A") + Page("x", "B")));
+        Assert.Equal(new[] { "ChatGPT wrote: B" }, Written(Page("x", "B<b>" + Code + "</b>", "Hi" + Code)));
+    }
+
+    private static readonly string Code = "<code class='chatgpt-responses--code-block' " + State("x") + ">for</code>";
+
+    private static string[] Written(string payload)
+    {
+        return Output.Capture(() => new PleaseW().ExtractBing(payload)).Where(x => x.StartsWith("ChatGPT wrote")).ToArray();
+    }
+
+    private static string State(string current)
+    {
+        return "data-state='{\"type\":\"textComplete\",\"message\":{\"previous\":{\"text\":\"q\"},\"current\":{\"text\":\"" + current + "\"}}}'";
+    }
+
+    private static string Page(string current, string prose, string first = "Hi")
+    {
+        string state = State(current);
+        return "<div class='chatgpt-responses' " + state + "><p class='chatgpt-responses--message-chunk' " + state + ">" + first + "</p>"
             + "<p class='chatgpt-responses--message-chunk' " + state + ">" + prose + "</p></div>";
     }
 }

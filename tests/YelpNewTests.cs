@@ -18,12 +18,12 @@ public class YelpNewTests
     }
 
     [Fact]
-    public void AMissingFileThrowsAndAFileThatIsNotJsonShowsNothing()
+    public void AMissingFileThrowsAndAFileThatIsNotJsonLogsTheError()
     {
         File.Delete("YELP_DATA_PATH");
         Assert.Throws<FileNotFoundException>(() => new PleaseW().YelpNew());
 
         File.WriteAllText("YELP_DATA_PATH", "not json");
-        Assert.Empty(Output.Capture(() => new PleaseW().YelpNew()));
+        Assert.StartsWith("Newtonsoft.Json.JsonReaderException", Output.Capture(() => new PleaseW().YelpNew())[0]);
     }
 }
