@@ -27,9 +27,9 @@ public class ExtractBingTests
     [Fact]
     public void RulesForWhatIsWritten()
     {
-        Assert.Contains("ChatGPT wrote:  or less", Output.Capture(() => new PleaseW().ExtractBing(Page("x", "Give more details in 2000 tokens or less"))));
-        Assert.DoesNotContain(Output.Capture(() => new PleaseW().ExtractBing(Page("x", "Give more details"))), x => x.StartsWith("ChatGPT wrote"));
-        Assert.DoesNotContain(Output.Capture(() => new PleaseW().ExtractBing(Page("Same text", "Same text"))), x => x.StartsWith("ChatGPT wrote"));
+        Assert.Equal(new[] { "ChatGPT wrote:  or less" }, Written(Page("x", "Give more details in 2000 tokens or less")));
+        Assert.Empty(Written(Page("x", "Give more details")));
+        Assert.Empty(Written(Page("Same text", "Same text")));
         Assert.Throws<InvalidOperationException>(() => new PleaseW().ExtractBing("<div class='chatgpt-responses' data-state='{}'></div>"));
     }
 
