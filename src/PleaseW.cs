@@ -24,15 +24,12 @@ public partial class PleaseW : MonoBehaviour
         var doc = new HtmlParser().ParseDocument(payload);
         
         dynamic obj = null;
-        IElement mainEl = null;
-        foreach (var el in doc.Body.SelectNodes("//*[contains(@class,'chatgpt-responses')]"))
+        foreach (IElement mainEl in doc.Body.SelectNodes("//*[contains(@class,'chatgpt-responses')]"))
         { 
-            mainEl = el;
             Debug.Log("Element found");
-            var attrs = mainEl.Attributes;
             // First throws when no attribute value contains "textComplete", and Parse throws if
             // that value is not JSON.
-            obj = JObject.Parse(attrs.First(x=>x.Value.Contains("textComplete")).Value);
+            obj = JObject.Parse(mainEl.Attributes.First(x=>x.Value.Contains("textComplete")).Value);
             Debug.Log("Previous: " + obj.message.previous.text);
             Debug.Log("Current: " + obj.message.current.text);
 
@@ -43,10 +40,10 @@ public partial class PleaseW : MonoBehaviour
                 Debug.Log("Code: " + obj.message.codeBlock.text);
 
             // [1] is mainEl's second message chunk; an element with fewer than two is skipped.
-            var paragraphs = mainEl.SelectNodes(".//*[contains(@class,'chatgpt-responses--message-chunk') ]").ElementAtOrDefault(1);
-            if (paragraphs == null)
+            var messageChunk = mainEl.SelectNodes(".//*[contains(@class,'chatgpt-responses--message-chunk') ]").ElementAtOrDefault(1);
+            if (messageChunk == null)
                 continue;
-            var childCodeBlock = paragraphs.SelectSingleNode(".//*[contains(@class,'chatgpt-responses--code-block')]"); 
+            var childCodeBlock = messageChunk.SelectSingleNode(".//*[contains(@class,'chatgpt-responses--code-block')]"); 
 
             if (childCodeBlock != null)
             {
@@ -55,7 +52,7 @@ public partial class PleaseW : MonoBehaviour
             }
 
             
-            string response = paragraphs.Text();
+            string response = messageChunk.Text();
             if (response != (string)obj.message.current.text)
             {
 
