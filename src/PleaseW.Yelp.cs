@@ -102,13 +102,13 @@ public partial class PleaseW:MonoBehaviour
                         Result result = new Result
                         {
                             name = (string)business[YelpKeyInfo][YelpKeyName][YelpKeyValue],
-                            address = (Address)addresses[addressKeys[(string)business[YelpKeyAddressRef][YelpKeyValue]]],
+                            address = addresses[addressKeys[(string)business[YelpKeyAddressRef][YelpKeyValue]]],
                             phone = (string)business[YelpKeyInfo][YelpKeyPhone][YelpKeyValue],
                             categories = new List<string>(),
                             num_reviews = (long)business[YelpKeyInfo][YelpKeyReviewCount][YelpKeyValue],
                             reviews_score = (double)business[YelpKeyInfo][YelpKeyRating][YelpKeyValue]
                         };
-                        result.outAddress = (string)result.address.Format(business[YelpKeyInfo][YelpKeyAddressFormat][YelpKeyValue]);
+                        result.outAddress = result.address.Format(business[YelpKeyInfo][YelpKeyAddressFormat][YelpKeyValue]);
                         foreach (var category in business[YelpKeyInfo][YelpKeyCategories])
                         {
                             result.categories.Add((string)category[YelpKeyCategoryName][YelpKeyValue]);
